@@ -1,0 +1,6 @@
+namespace Belterel.Finance.Entitys;
+
+/// <summary>
+/// 用户日志
+/// </summary>
+public class AccountLog : Belterel.Database.Abstractions.AccountLogBase<Entitys.Account> { }

@@ -1,0 +1,9 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Belterel.Finance.Entitys;
+
+/// <summary>
+/// 账户交易记录
+/// </summary>
+[NotMapped]
+public class Transaction : Database.Abstractions.TransactionBase<Account> { }
