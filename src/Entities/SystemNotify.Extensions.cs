@@ -1,8 +1,8 @@
 using System.Data;
 
-using Belterel.Database.Abstractions.Entitys;
+using Belterel.Database.Abstractions;
 using Belterel.Database.Abstractions.Enums;
-using Belterel.Database.Entitys;
+using Belterel.Finance.Entitys;
 using Belterel.Extensions.EnumExtensions;
 using Belterel.Finance.Entitys.Abstracts;
 using Belterel.Finance.Entitys.Enums;

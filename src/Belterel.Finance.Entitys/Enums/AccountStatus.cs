@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System;
 using System.Collections.Generic;
 using Belterel.Extensions.EnumExtensions;
@@ -11,16 +12,19 @@ public enum AccountStatus
     /// <summary>
     /// 正常
     /// </summary>
+    [Display(Name = "正常")]
     Normal,
     
     /// <summary>
     /// 冻结
     /// </summary>
+    [Display(Name = "冻结")]
     Frozen,
     
     /// <summary>
     /// 异常
     /// </summary>
+    [Display(Name = "异常")]
     Exception,
 }
 

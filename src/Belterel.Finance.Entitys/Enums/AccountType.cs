@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using Belterel.Extensions.EnumExtensions;
 
@@ -10,11 +11,13 @@ public enum AccountType
     /// <summary>
     /// 自然人
     /// </summary>
+    [Display(Name = "自然人")]
     Natural,
     
     /// <summary>
     /// 机器人
     /// </summary>
+    [Display(Name = "机器人")]
     Robot,
 }
 

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using Belterel.Extensions.EnumExtensions;
 
@@ -10,11 +11,13 @@ public enum AccountWalletType : byte
     /// <summary>
     /// 余额
     /// </summary>
+    [Display(Name = "余额")]
     Balance = 0,
     
     /// <summary>
     /// 积分
     /// </summary>
+    [Display(Name = "积分")]
     Store = 1,
 }
 

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using Belterel.Extensions.EnumExtensions;
 
@@ -10,11 +11,13 @@ public enum AppChannelStatus : byte
     /// <summary>
     /// 禁用
     /// </summary>
+    [Display(Name = "禁用")]
     Disabled = 0,
     
     /// <summary>
     /// 启用
     /// </summary>
+    [Display(Name = "启用")]
     Enable = 1,
 }
 

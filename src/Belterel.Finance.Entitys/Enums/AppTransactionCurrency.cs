@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using Belterel.Extensions.EnumExtensions;
 
@@ -10,11 +11,13 @@ public enum AppTransactionCurrency : byte
     /// <summary>
     /// 人民币
     /// </summary>
+    [Display(Name = "人民币")]
     CNY = 0,
     
     /// <summary>
     /// 美元
     /// </summary>
+    [Display(Name = "美元")]
     USD = 1,
 }
 

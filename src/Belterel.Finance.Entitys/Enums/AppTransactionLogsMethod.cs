@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using Belterel.Extensions.EnumExtensions;
 
@@ -10,21 +11,25 @@ public enum AppTransactionLogsMethod : byte
     /// <summary>
     /// Submit
     /// </summary>
+    [Display(Name = "Submit")]
     Submit = 0,
     
     /// <summary>
     /// Post
     /// </summary>
+    [Display(Name = "Post")]
     Post = 1,
     
     /// <summary>
     /// Query
     /// </summary>
+    [Display(Name = "Query")]
     Query = 2,
     
     /// <summary>
     /// Get
     /// </summary>
+    [Display(Name = "Get")]
     Get = 3,
 }
 

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using Belterel.Extensions.EnumExtensions;
 
@@ -10,11 +11,13 @@ public enum AppTransactionLogsResult : byte
     /// <summary>
     /// 提交上游
     /// </summary>
+    [Display(Name = "提交上游")]
     SubmitUp = 0,
     
     /// <summary>
     /// 上游返回
     /// </summary>
+    [Display(Name = "上游返回")]
     UpResult = 1,
 }
 

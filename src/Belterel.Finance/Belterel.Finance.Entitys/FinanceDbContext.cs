@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Belterel.Database.Abstractions.Enums;
 using Belterel.Database.SqlServerDbContextAbstractions;
 using Belterel.Extensions.EncryptExtensions;
 using Belterel.Extensions.EnumExtensions;
@@ -192,7 +193,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Key = "account.infomation",
             Value = "修改",
             Account = account,
-            Type = Database.Abstractions.Enums.BelterelDataType.TEXT
+            Type = BelterelDataType.TEXT
         });
 
         #endregion
@@ -240,7 +241,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
                     new { code = "en", name = "English" } }).ToJson(),
             Name = "app语言配置",
             Display="app语言配置" ,
-            Type = Database.Abstractions.Enums.BelterelDataType.JSON,
+            Type = BelterelDataType.JSON,
             Group ="APP设置"
         });
         this.SystemSettings.Add(new () {
@@ -248,7 +249,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = (new [] { "" }).ToJson(),
             Name = "app首页图片",
             Display = "首页滚动图片",
-            Type = Database.Abstractions.Enums.BelterelDataType.JSON ,
+            Type = BelterelDataType.JSON ,
             Group ="APP设置"
         });
           
@@ -258,7 +259,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = false.ToString(),
             Name = "是否开启系统日志",
             Display = "true:启用,false:禁用",
-            Type = Database.Abstractions.Enums.BelterelDataType.BOL,
+            Type = BelterelDataType.BOL,
             Group = "日志设置",
         });
 
@@ -268,7 +269,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = false.ToString(),
             Name = "是否开启管理员日志",
             Display = "true:启用,false:禁用",
-            Type = Database.Abstractions.Enums.BelterelDataType.BOL,
+            Type = BelterelDataType.BOL,
             Group = "日志设置",
         });
 
@@ -278,7 +279,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = false.ToString(),
             Name = "是否开启用户日志",
             Display = "true:启用,false:禁用",
-            Type = Database.Abstractions.Enums.BelterelDataType.BOL,
+            Type = BelterelDataType.BOL,
             Group = "日志设置",
         });
 
@@ -288,7 +289,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = false.ToString(),
             Name = "是否开启访问者日志",
             Display = "true:启用,false:禁用",
-            Type = Database.Abstractions.Enums.BelterelDataType.BOL,
+            Type = BelterelDataType.BOL,
             Group = "日志设置",
         });
 
@@ -298,7 +299,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = "",
             Name = "Google 验证码",
             Display = "系统登录或者系统安全二次验证(Key)",
-            Type = Database.Abstractions.Enums.BelterelDataType.STR,
+            Type = BelterelDataType.STR,
             Group = "系统设置",
         });
 
@@ -308,7 +309,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = Guid.NewGuid().ToString("N"),
             Name = "AES加密",
             Display = "系统AES加密KEY（登录token加密）",
-            Type = Database.Abstractions.Enums.BelterelDataType.STR,
+            Type = BelterelDataType.STR,
             Group = "系统设置",
         });
 
@@ -318,7 +319,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = "100",
             Name = "系统版本号",
             Display = "管理系统版本号",
-            Type = Database.Abstractions.Enums.BelterelDataType.INT,
+            Type = BelterelDataType.INT,
             Group = "系统设置",
         });
 
@@ -328,7 +329,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = "beijing",
             Name = "系统时区",
             Display = "系统默认的时区",
-            Type = Database.Abstractions.Enums.BelterelDataType.INT,
+            Type = BelterelDataType.INT,
             Group = "系统设置",
         });
 
@@ -338,7 +339,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = "/images/logo.png",
             Name = "系统图标",
             Display = "当前系统显示的logo",
-            Type = Database.Abstractions.Enums.BelterelDataType.IMG,
+            Type = BelterelDataType.IMG,
             Group = "系统设置",
         });
 
@@ -348,7 +349,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = $"*** Admin",
             Name = "系统名称",
             Display = "系统显示名称",
-            Type = Database.Abstractions.Enums.BelterelDataType.STR,
+            Type = BelterelDataType.STR,
             Group = "系统设置",
         });
 
@@ -384,7 +385,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             }.ToJson(),
             Name = "系统菜单",
             Display = "系统账户菜单",
-            Type = Database.Abstractions.Enums.BelterelDataType.JSON,
+            Type = BelterelDataType.JSON,
             Group = "系统设置",
         });
   

@@ -1,3 +1,4 @@
+using Belterel.Database.Abstractions;
 using Belterel.Extensions.EnumExtensions;
 using System;
 using System.Collections.Generic;
