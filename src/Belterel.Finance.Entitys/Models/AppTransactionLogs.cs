@@ -64,7 +64,7 @@ namespace Belterel.Finance.Entitys
         [Display(Name="数据内容")]
         [StringLength(2096)]
         [Comment("数据内容")]
-        public string? Data { get; set; }
+        public string Data { get; set; }
 
         /// <summary>
         /// 响应结果

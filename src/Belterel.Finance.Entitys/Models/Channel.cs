@@ -19,7 +19,7 @@ namespace Belterel.Finance.Entitys
         /// 外键
         /// </summary>
         [Display(Name = "负责人")]
-        public virtual Account Owner { get; set; }
+        public virtual Account? Owner { get; set; }
 
         /// <summary>
         /// 渠道名称
@@ -54,7 +54,7 @@ namespace Belterel.Finance.Entitys
         [StringLength(1024)]
         [Comment("微服务地址")]
         [Display(Name = "微服务地址")]
-        public string? MicroAddress { get; set; }
+        public string MicroAddress { get; set; }
 
         /// <summary>
         /// 渠道状态

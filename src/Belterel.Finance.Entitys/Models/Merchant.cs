@@ -19,7 +19,7 @@ namespace Belterel.Finance.Entitys
         /// 关联用户表主键
         /// </summary>
         [Display(Name = "负责人")]
-        public virtual Account Owner { get; set; }
+        public virtual Account? Owner { get; set; }
 
         /// <summary>
         /// 商户名称

@@ -10,7 +10,7 @@ public class Manager : AccountBase
     /// <summary>
     /// 角色
     /// </summary>
-    public virtual ManagerRole? Role { get; set; }
+    public virtual ManagerRole Role { get; set; }
 
     /// <summary>
     /// 配置

@@ -19,7 +19,7 @@ public class SystemLog : Base
     [Display(Name = "跟踪信息")]
     [BelterelType(BelterelDataType.TEXT)]
     [StringLength(3000)]
-    public string StackTrace { get; set; }
+    public string? StackTrace { get; set; }
 
     /// <summary>
     /// 异常源代码
@@ -28,7 +28,7 @@ public class SystemLog : Base
     [Display(Name = "源码")]
     [BelterelType(BelterelDataType.TEXT)]
     [StringLength(3000)]
-    public string Source { get; set; }
+    public string? Source { get; set; }
 
     /// <summary>
     /// 异常数据
@@ -36,7 +36,7 @@ public class SystemLog : Base
     [Comment("数据")]
     [Display(Name = "数据")]
     [BelterelType(BelterelDataType.TEXT)]
-    public string Data { get; set; }
+    public string? Data { get; set; }
 
     /// <summary>
     /// 帮助链接
@@ -87,5 +87,5 @@ public class SystemLog : Base
     [Comment("子消息")]
     [Display(Name = "子消息")]
     [BelterelType(BelterelDataType.TEXT)]
-    public string InnerMessage { get; set; } = string.Empty;
+    public string? InnerMessage { get; set; } = string.Empty;
 }
