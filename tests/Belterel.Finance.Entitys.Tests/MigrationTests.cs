@@ -1,6 +1,10 @@
+using System.Text.RegularExpressions;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
 
 namespace Belterel.Finance.Entitys.Tests;
 
@@ -60,5 +64,47 @@ public class MigrationTests
     {
         using var db = SqlServer();
         Assert.False(db.Database.HasPendingModelChanges());
+    }
+
+    /// <summary>
+    /// 另一产品的首个迁移 (由测试项目编译): 目标模型通过校验, 计算列只引用表中的列;
+    /// Up 的外键与目标模型相同; 每张表有主键, 外键指向主表主键且类型相同, 索引列存在, 稀疏列可为空
+    /// </summary>
+    [Fact]
+    public void OtherProductsInitTable_TargetModelValidates_AndItsUpTablesHold()
+    {
+        using var db = SqlServer();
+        var migration = (Migration)Activator.CreateInstance(
+            typeof(MigrationTests).Assembly.GetType("Belterel.Finance.Entitys.Migrations.initTable")!)!;
+
+        var model = db.GetService<IModelRuntimeInitializer>().Initialize(
+            ((IMutableModel)migration.TargetModel).FinalizeModel(), designTime: true,
+            db.GetService<IDiagnosticsLogger<DbLoggerCategory.Model.Validation>>());
+        foreach (var table in model.GetRelationalModel().Tables)
+            foreach (var column in table.Columns.Where(c => c.ComputedColumnSql != null))
+                Assert.All(Regex.Matches(column.ComputedColumnSql!, @"\[(\w+)\](?!\()"),
+                    m => Assert.NotNull(table.FindColumn(m.Groups[1].Value)));
+
+        var tables = migration.UpOperations.OfType<CreateTableOperation>().ToDictionary(t => t.Name);
+        static string Key(string table, IEnumerable<string> columns, string principal, IEnumerable<string> principalColumns, ReferentialAction onDelete) =>
+            $"{table}({string.Join(",", columns)}) -> {principal}({string.Join(",", principalColumns)}) {onDelete}";
+        Assert.Equal(
+            tables.Values.SelectMany(t => t.ForeignKeys)
+                .Select(f => Key(f.Table, f.Columns, f.PrincipalTable, f.PrincipalColumns!, f.OnDelete)).Order(),
+            model.GetRelationalModel().Tables.SelectMany(t => t.ForeignKeyConstraints)
+                .Select(f => Key(f.Table.Name, f.Columns.Select(c => c.Name), f.PrincipalTable.Name, f.PrincipalColumns.Select(c => c.Name), f.OnDeleteAction)).Order());
+        static string Type(CreateTableOperation table, string column) => table.Columns.Single(c => c.Name == column).ColumnType!;
+        foreach (var table in tables.Values)
+        {
+            Assert.NotNull(table.PrimaryKey);
+            foreach (var foreignKey in table.ForeignKeys)
+            {
+                var principal = tables[foreignKey.PrincipalTable];
+                Assert.Equal(principal.PrimaryKey!.Columns, foreignKey.PrincipalColumns);
+                Assert.Equal(foreignKey.PrincipalColumns!.Select(c => Type(principal, c)), foreignKey.Columns.Select(c => Type(table, c)));
+            }
+            Assert.All(table.Columns.Where(c => c["SqlServer:IsSparse"] is true), c => Assert.True(c.IsNullable));
+        }
+        Assert.All(migration.UpOperations.OfType<CreateIndexOperation>(), index => Assert.All(index.Columns, c => Type(tables[index.Table], c)));
     }
 }

@@ -27,7 +27,7 @@ public partial class Order : BaseEntity, IEntityToProperties
     /// 金额
     /// </summary>
     [Name("Money"), Comment("金额"), NotKey]
-    public float Money { get; set; } = 0;
+    public decimal Money { get; set; } = 0;
 
     /// <summary>
     /// 交易数量

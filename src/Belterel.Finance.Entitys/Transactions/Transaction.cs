@@ -50,13 +50,13 @@ public class Transaction : BaseEntity, IEntityToProperties
     /// 金额
     /// </summary>
     [Name("Money"), Comment("金额"), NotKey]
-    public float Money { get; set; } = 0;
+    public decimal Money { get; set; } = 0;
 
     /// <summary>
     /// 实际金额
     /// </summary>
     [Name("RealMoney"), Comment("实际金额"), NotKey]
-    public float RealMoney { get; set; } = 0;
+    public decimal RealMoney { get; set; } = 0;
 
     /// <summary>
     /// 交易数量

@@ -551,6 +551,15 @@ namespace Belterel.Finance.Entitys.Migrations
                     .HasColumnType("nvarchar(450)")
                     .HasComputedColumnSql("CONVERT (varchar(10),[ExCode])+[ExchangeType]", true);
 
+                b.Property<int>("Hold_CLOSE")
+                    .HasColumnType("int");
+
+                b.Property<int>("Hold_DELIVE")
+                    .HasColumnType("int");
+
+                b.Property<int>("Hold_OPEN")
+                    .HasColumnType("int");
+
                 b.Property<int>("Id")
                     .ValueGeneratedOnAdd()
                     .HasColumnType("int");
@@ -658,10 +667,10 @@ namespace Belterel.Finance.Entitys.Migrations
 
                 b.HasKey("Id");
 
-                b.HasIndex("datetime")
+                b.HasIndex("Datetime")
                     .HasDatabaseName("K_DATE_2");
 
-                b.HasIndex("ExCode", "ExchangeType", "datetime")
+                b.HasIndex("ExCode", "ExchangeType", "Datetime")
                     .IsUnique()
                     .HasDatabaseName("n_index");
 
@@ -804,6 +813,12 @@ namespace Belterel.Finance.Entitys.Migrations
                 b.Property<decimal>("QV2")
                     .HasColumnType("decimal(18,2)");
 
+                b.Property<string>("T_FINANCE_KDJ_EXCHANGE_INFOExCode")
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<string>("T_FINANCE_KDJ_EXCHANGE_INFOExchangeType")
+                    .HasColumnType("nvarchar(450)");
+
                 b.Property<int>("Time_Secound")
                     .HasColumnType("int");
 
@@ -811,6 +826,9 @@ namespace Belterel.Finance.Entitys.Migrations
                     .HasColumnType("int");
 
                 b.HasKey("ExCode", "ExchangeType", "ContTime");
+
+                b.HasIndex("T_FINANCE_KDJ_EXCHANGE_INFOExCode", "T_FINANCE_KDJ_EXCHANGE_INFOExchangeType")
+                    .HasDatabaseName("IX_Finance_KDJ_Future_TimeSharing_Info_T_FINANCE_KDJ_EXCHANGE_~");
 
                 b.ToTable("Finance_KDJ_Future_TimeSharing_Info", "Belterel.Finance", t =>
                     {
@@ -866,7 +884,113 @@ namespace Belterel.Finance.Entitys.Migrations
 
             modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_Product_Exchange_Info", b =>
             {
-                b.HasOne("Belterel.Finance.Entitys.T_Finance_Account_Info", null)
+                b.Property<string>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<string>("ExCode")
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<string>("ExName")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("ExchangeType")
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<string>("ForCNName")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("ForCode")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("ForENName")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("ForOPID")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("ForTradeId")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<bool>("IsIndex")
+                    .HasColumnType("bit");
+
+                b.Property<bool>("IsMajor")
+                    .HasColumnType("bit");
+
+                b.Property<int>("State")
+                    .HasColumnType("int");
+
+                b.Property<string>("lb")
+                    .HasColumnType("nvarchar(max)");
+
+                b.HasKey("Id");
+
+                b.HasIndex("ExCode", "ExchangeType")
+                    .HasDatabaseName("IX_Finance_Product_Exchange_InfoEx");
+
+                b.ToTable("Finance_Product_Exchange_Info");
+            });
+
+            modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_Warehousereceipt_Info", b =>
+            {
+                b.Property<string>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<int>("Adduction")
+                    .HasColumnType("int");
+
+                b.Property<string>("CName")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int>("CurrentValue")
+                    .HasColumnType("int");
+
+                b.Property<DateTime?>("DResult")
+                    .HasColumnType("datetime2");
+
+                b.Property<string>("ExCode")
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<string>("ExchangeType")
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<string>("ForSrc")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<int>("LastValue")
+                    .HasColumnType("int");
+
+                b.Property<DateTime>("NewDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<DateTime>("OpenTime")
+                    .HasColumnType("datetime2");
+
+                b.Property<int>("Volume")
+                    .HasColumnType("int");
+
+                b.HasKey("Id");
+
+                b.HasIndex("ExCode", "ExchangeType")
+                    .HasDatabaseName("IX_Finance_Warehousereceipt_InfoEx");
+
+                b.ToTable("Finance_Warehousereceipt_Info");
+            });
+
+            modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_Product_Exchange_Info", b =>
+            {
+                b.HasOne("Belterel.Finance.Entitys.T_Finance_KDJ_Exchange_Info", null)
                     .WithMany("ExchangeInfos")
                     .HasForeignKey("ExCode", "ExchangeType");
             });
@@ -892,7 +1016,7 @@ namespace Belterel.Finance.Entitys.Migrations
             modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_KDJ_Future_Match_Info", b =>
             {
                 b.HasOne("Belterel.Finance.Entitys.T_Finance_KDJ_Exchange_Info", "T_FINANCE_KDJ_EXCHANGE_INFO")
-                    .WithMany("FutureInfo")
+                    .WithMany()
                     .HasForeignKey("ExCode", "ExchangeType");
 
                 b.Navigation("T_FINANCE_KDJ_EXCHANGE_INFO");
@@ -902,26 +1026,24 @@ namespace Belterel.Finance.Entitys.Migrations
             {
                 b.HasOne("Belterel.Finance.Entitys.T_Finance_KDJ_Exchange_Info", null)
                     .WithMany("TimeSharingInfo")
-                    .HasForeignKey("ExCode", "ExchangeType")
-                    .OnDelete(DeleteBehavior.SetNull);
+                    .HasForeignKey("T_FINANCE_KDJ_EXCHANGE_INFOExCode", "T_FINANCE_KDJ_EXCHANGE_INFOExchangeType")
+                    .OnDelete(DeleteBehavior.SetNull)
+                    .HasConstraintName("FK_Finance_KDJ_Future_TimeSharing_Info_Finance_KDJ_Exchange_Inf~");
             });
 
             modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_Warehousereceipt_Info", b =>
             {
-                b.HasOne("Belterel.Finance.Entitys.T_Finance_Account_Info", null)
+                b.HasOne("Belterel.Finance.Entitys.T_Finance_KDJ_Exchange_Info", null)
                     .WithMany("ReceiptInfos")
                     .HasForeignKey("ExCode", "ExchangeType");
             });
 
-            modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_Account_Info", b =>
+            modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_KDJ_Exchange_Info", b =>
             {
                 b.Navigation("ExchangeInfos");
 
                 b.Navigation("ReceiptInfos");
-            });
 
-            modelBuilder.Entity("Belterel.Finance.Entitys.T_Finance_KDJ_Exchange_Info", b =>
-            {
                 b.Navigation("FutureInfo");
 
                 b.Navigation("HoldInfo");

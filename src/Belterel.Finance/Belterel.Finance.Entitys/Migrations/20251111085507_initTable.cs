@@ -180,7 +180,7 @@ namespace Belterel.Finance.Entitys.Migrations
                     AndRateCR = table.Column<float>(type: "real", nullable: false, defaultValueSql: "((0.1))", comment: "存量比长期开空"),
                     AndRateR = table.Column<float>(type: "real", nullable: false),
                     AvgVol = table.Column<int>(type: "int", nullable: false, defaultValueSql: "((1))", comment: "当前时间段内的意向平均成交量"),
-                    DepsEnvi = table.Column<string>(type: "nvarchar(max)", nullable: false).Annotation("SqlServer:IsSparse", true),
+                    DepsEnvi = table.Column<string>(type: "nvarchar(max)", nullable: true).Annotation("SqlServer:IsSparse", true),
                     EndAddTime = table.Column<DateTime>(type: "datetime2", nullable: true),
                     EndDate = table.Column<string>(type: "nvarchar(450)", nullable: true),
                     HoldDep = table.Column<int>(type: "int", nullable: false, defaultValueSql: "((1))", comment: "持仓差价"),
@@ -200,7 +200,7 @@ namespace Belterel.Finance.Entitys.Migrations
                     LimitRetioShort = table.Column<int>(type: "int", nullable: false, defaultValueSql: "((-100))", comment: "总体中长期上下限差值比"),
                     MaxDate = table.Column<DateTime>(type: "datetime2", nullable: true, comment: "所有数据中的最大日期"),
                     MinDate = table.Column<DateTime>(type: "datetime2", nullable: true, comment: "所有数据中的最小日期"),
-                    RetioEnvi = table.Column<string>(type: "nvarchar(max)", nullable: false).Annotation("SqlServer:IsSparse", true),
+                    RetioEnvi = table.Column<string>(type: "nvarchar(max)", nullable: true).Annotation("SqlServer:IsSparse", true),
                     RetioLimitCD = table.Column<float>(type: "real", nullable: false),
                     RetioLimitCR = table.Column<float>(type: "real", nullable: false),
                     RetioLimitD = table.Column<float>(type: "real", nullable: false),
@@ -407,12 +407,13 @@ namespace Belterel.Finance.Entitys.Migrations
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_Finance_Product_Exchange_Info", x => x.Id);
                     table.ForeignKey(
-                        name: "FK_Finance_Product_Exchange_Info_Finance_Account_Info_ExCode_ExchangeType",
+                        name: "FK_Finance_Product_Exchange_Info_Finance_KDJ_Exchange_Info_ExCode_ExchangeType",
                         columns: x => new { x.ExCode, x.ExchangeType },
                         principalSchema: "Belterel.Finance",
-                        principalTable: "Finance_Account_Info",
-                        principalColumns: new[] { "Id", "ForSrc" });
+                        principalTable: "Finance_KDJ_Exchange_Info",
+                        principalColumns: new[] { "ExCode", "ExchangeType" });
                 });
 
             migrationBuilder.CreateTable(
@@ -434,12 +435,13 @@ namespace Belterel.Finance.Entitys.Migrations
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_Finance_Warehousereceipt_Info", x => x.Id);
                     table.ForeignKey(
-                        name: "FK_Finance_Warehousereceipt_Info_Finance_Account_Info_ExCode_ExchangeType",
+                        name: "FK_Finance_Warehousereceipt_Info_Finance_KDJ_Exchange_Info_ExCode_ExchangeType",
                         columns: x => new { x.ExCode, x.ExchangeType },
                         principalSchema: "Belterel.Finance",
-                        principalTable: "Finance_Account_Info",
-                        principalColumns: new[] { "Id", "ForSrc" });
+                        principalTable: "Finance_KDJ_Exchange_Info",
+                        principalColumns: new[] { "ExCode", "ExchangeType" });
                 })
                 .Annotation("SqlServer:IdentityIncrement", 1L);
 
@@ -454,13 +456,13 @@ namespace Belterel.Finance.Entitys.Migrations
                 name: "K_DATE_2",
                 schema: "Belterel.Finance",
                 table: "Finance_KDJ_Future_Hold",
-                column: "datetime");
+                column: "Datetime");
 
             migrationBuilder.CreateIndex(
                 name: "n_index",
                 schema: "Belterel.Finance",
                 table: "Finance_KDJ_Future_Hold",
-                columns: new[] { "ExCode", "ExchangeType", "datetime" },
+                columns: new[] { "ExCode", "ExchangeType", "Datetime" },
                 unique: true);
 
             migrationBuilder.CreateIndex(
