@@ -29,7 +29,7 @@ public enum AccountStatus
 }
 
 /// <summary>
-/// 账户状态二代码
+/// 账户状态
 /// </summary>
 public static class AccountStatusExtensions
 {

@@ -22,7 +22,7 @@ public enum AccountType
 }
 
 /// <summary>
-/// 账户类型二代码
+/// 账户类型
 /// </summary>
 public static class AccountTypeExtensions
 {

@@ -47,7 +47,7 @@ public enum AccountWalletStatus : byte
 }
 
 /// <summary>
-/// 钱包状态二代码
+/// 钱包状态
 /// </summary>
 public static class AccountWalletStatusExtensions
 {

@@ -22,7 +22,7 @@ public enum AccountWalletType : byte
 }
 
 /// <summary>
-/// 钱包类型二代码
+/// 钱包类型
 /// </summary>
 public static class AccountWalletTypeExtensions
 {

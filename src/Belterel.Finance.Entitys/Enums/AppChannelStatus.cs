@@ -22,7 +22,7 @@ public enum AppChannelStatus : byte
 }
 
 /// <summary>
-/// 通道状态二代码
+/// 通道状态
 /// </summary>
 public static class AppChannelStatusExtensions
 {

@@ -22,7 +22,7 @@ public enum AppTransactionCurrency : byte
 }
 
 /// <summary>
-/// 币种二代码
+/// 币种
 /// </summary>
 public static class AppTransactionCurrencyExtensions
 {

@@ -34,7 +34,7 @@ public enum AppTransactionLogsMethod : byte
 }
 
 /// <summary>
-/// 请求方式二代码
+/// 请求方式
 /// </summary>
 public static class AppTransactionLogsMethodExtensions
 {

@@ -22,7 +22,7 @@ public enum AppTransactionLogsResult : byte
 }
 
 /// <summary>
-/// 交易记录类型二代码
+/// 交易记录类型
 /// </summary>
 public static class AppTransactionLogsResultExtensions
 {

@@ -58,7 +58,7 @@ public enum AppTransactionPayMethod : byte
 }
 
 /// <summary>
-/// 支付方式二代码
+/// 支付方式
 /// </summary>
 public static class AppTransactionPayMethodExtensions
 {

@@ -58,7 +58,7 @@ public enum AppTransactionPayStatus : byte
 }
 
 /// <summary>
-/// 支付状态二代码
+/// 支付状态
 /// </summary>
 public static class AppTransactionPayStatusExtensions
 {

@@ -76,7 +76,7 @@ public enum AppTransactionType : byte
 }
 
 /// <summary>
-/// 交易类型二代码
+/// 交易类型
 /// </summary>
 public static class AppTransactionTypeExtensions
 {
