@@ -32,13 +32,13 @@ public static class DbEntityExtentions
 
         return propertyInfos
             .Where(t => !exc.Contains(t.Name))
-            .Select((p, i) =>
+            .Select(p =>
             {
-                var attr = p.GetCustomAttribute<DisplayAttribute>();
-                var l = p.GetCustomAttribute<StringLengthAttribute>();
+                var displayAttr = p.GetCustomAttribute<DisplayAttribute>();
+                var lengthAttr = p.GetCustomAttribute<StringLengthAttribute>();
                 var commentAttr = p.GetCustomAttribute<CommentAttribute>();
-                var requaireAttr = p.GetCustomAttribute<RequiredAttribute>() != null;
-                return (p.Name, attr?.Name ?? commentAttr?.Comment ?? "", p.GetValue(@base), requaireAttr, l?.MaximumLength, p.PropertyType.ToString());
+                var isRequired = p.GetCustomAttribute<RequiredAttribute>() != null;
+                return (p.Name, displayAttr?.Name ?? commentAttr?.Comment ?? "", p.GetValue(@base), isRequired, lengthAttr?.MaximumLength, p.PropertyType.ToString());
             });
     }
 
