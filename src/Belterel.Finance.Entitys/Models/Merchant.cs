@@ -69,7 +69,7 @@ namespace Belterel.Finance.Entitys
         [Display(Name = "加密密钥")]
         [Comment("加密密钥")]
         [StringLength(128)]
-        public string SecretKey { get; set; } = $"{Guid.NewGuid().ToString("N").AESEncrypt(Guid.NewGuid().ToString("N"))}";
+        public string SecretKey { get; set; } = Guid.NewGuid().ToString("N").AESEncrypt(Guid.NewGuid().ToString("N"));
 
 
         /// <summary>

@@ -235,10 +235,10 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
         this.SystemSettings.Add(new()
         {
             Key = "app.language.config",
-            Value = (new object[] {
+            Value = new object[] {
                   new { code = "zh", name = "简体中文" },
                    new { code = "zh-tw", name = "繁體中文" },
-                    new { code = "en", name = "English" } }).ToJson(),
+                    new { code = "en", name = "English" } }.ToJson(),
             Name = "app语言配置",
             Display="app语言配置" ,
             Type = BelterelDataType.JSON,
@@ -246,7 +246,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
         });
         this.SystemSettings.Add(new () {
             Key = "app.index.banner",
-            Value = (new [] { "" }).ToJson(),
+            Value = new [] { "" }.ToJson(),
             Name = "app首页图片",
             Display = "首页滚动图片",
             Type = BelterelDataType.JSON ,
@@ -346,7 +346,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
         this.SystemSettings.Add(new()
         {
             Key = "system.title",
-            Value = $"*** Admin",
+            Value = "*** Admin",
             Name = "系统名称",
             Display = "系统显示名称",
             Type = BelterelDataType.STR,

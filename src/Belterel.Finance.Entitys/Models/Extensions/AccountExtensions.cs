@@ -14,7 +14,7 @@ namespace Belterel.Finance.Entitys
         /// <returns></returns>
         public static IEnumerable<EntityProperty> ToPropertys(this Account entity , params string[] ignoredNames)
         {
-            var temps = new List<EntityProperty>()
+            return new List<EntityProperty>()
             {
                 new EntityProperty(){ Name = nameof(entity.Wallets)  , Type = Database.Abstractions.Enums.BelterelDataType.String , Value = entity.Wallets  },
                 new EntityProperty(){ Name = nameof(entity.RolePairs)  , Type = Database.Abstractions.Enums.BelterelDataType.String , Value = entity.RolePairs  },
@@ -171,8 +171,7 @@ namespace Belterel.Finance.Entitys
                     Value = entity.Refer,
                     Length = 36,
                 }
-            };
-            return temps.Where(t => t.Name is not null && !ignoredNames.Contains(t.Name));
+            }.Where(t => t.Name is not null && !ignoredNames.Contains(t.Name));
         }
     }
 }

@@ -3,4 +3,4 @@ namespace Belterel.Finance.Entitys;
 /// <summary>
 /// 授权凭证
 /// </summary>
-public class AccountAuthorizen : Belterel.Database.Abstractions.AccountAuthorizenBase<Entitys.Account> { }
+public class AccountAuthorizen : Belterel.Database.Abstractions.AccountAuthorizenBase<Account> { }

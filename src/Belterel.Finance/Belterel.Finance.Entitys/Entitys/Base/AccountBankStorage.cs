@@ -3,4 +3,4 @@ namespace Belterel.Finance.Entitys;
 /// <summary>
 /// 银行账户
 /// </summary>
-public class AccountBankStorage : Belterel.Database.Abstractions.AccountBankStorageBase<Entitys.Account> { }
+public class AccountBankStorage : Belterel.Database.Abstractions.AccountBankStorageBase<Account> { }

@@ -3,4 +3,4 @@ namespace Belterel.Finance.Entitys;
 /// <summary>
 /// 用户日志
 /// </summary>
-public class AccountLog : Belterel.Database.Abstractions.AccountLogBase<Entitys.Account> { }
+public class AccountLog : Belterel.Database.Abstractions.AccountLogBase<Account> { }

@@ -3,4 +3,4 @@ namespace Belterel.Finance.Entitys;
 /// <summary>
 /// 账户信息
 /// </summary>
-public class AccountMessage : Belterel.Database.Abstractions.AccountMessageBase<Entitys.Account> { }
+public class AccountMessage : Belterel.Database.Abstractions.AccountMessageBase<Account> { }

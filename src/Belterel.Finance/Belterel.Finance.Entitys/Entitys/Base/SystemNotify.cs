@@ -73,7 +73,7 @@ public class SystemNotify : Base
     [NotMapped]
     public IEnumerable<string> Images
     {
-        get => (JArray.Parse(string.IsNullOrEmpty(Covers) ? "[]" : Covers)).ToObject<string[]>();
+        get => JArray.Parse(string.IsNullOrEmpty(Covers) ? "[]" : Covers).ToObject<string[]>();
         set => this.Covers = value.ToJson();
     }
 
