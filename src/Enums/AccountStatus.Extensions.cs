@@ -78,9 +78,9 @@ public static class AccountStatusExtensions
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this AccountStatus @enum)
         => new Dictionary<string, int>()
         {
-              {"正常",0},
-              {"冻结",1},
-              {"异常",2}
+              {"正常",(int)AccountStatus.Normal},
+              {"冻结",(int)AccountStatus.Frozen},
+              {"异常",(int)AccountStatus.Exception}
         };
 
 }

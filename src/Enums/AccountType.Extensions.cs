@@ -66,8 +66,8 @@ public static class AccountTypeExtensions
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this AccountType @enum)
         => new Dictionary<string, int>()
         {
-              {"自然人",0},
-              {"机器人",1}
+              {"自然人",(int)AccountType.Natural},
+              {"机器人",(int)AccountType.Robot}
         };
 
 }

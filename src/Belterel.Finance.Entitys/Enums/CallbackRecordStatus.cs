@@ -75,10 +75,10 @@ public static class CallbackRecordStatusExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this CallbackRecordStatus @enum) => new Dictionary<string, int>
     {
-        {"未回调",0},
-        {"进行中",1},
-        {"回调成功",2},
-        {"回调失败",3},
+        {"未回调",(int)CallbackRecordStatus.NotCalled},
+        {"进行中",(int)CallbackRecordStatus.Calling},
+        {"回调成功",(int)CallbackRecordStatus.Success},
+        {"回调失败",(int)CallbackRecordStatus.Failed},
     };
 
 }

@@ -57,8 +57,8 @@ public static class ChannelStatusExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this ChannelStatus @enum) => new Dictionary<string, int>
     {
-        {"禁用",0},
-        {"启用",1},
+        {"禁用",(int)ChannelStatus.Disabled},
+        {"启用",(int)ChannelStatus.Enable},
     };
 
 }

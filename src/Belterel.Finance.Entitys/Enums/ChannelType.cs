@@ -66,9 +66,9 @@ public static class ChannelTypeExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this ChannelType @enum) => new Dictionary<string, int>
     {
-        {"支付宝",1},
-        {"微信",2},
-        {"银联",3},
+        {"支付宝",(int)ChannelType.AliPay},
+        {"微信",(int)ChannelType.WechatPay},
+        {"银联",(int)ChannelType.UnionPay},
     };
 
 }

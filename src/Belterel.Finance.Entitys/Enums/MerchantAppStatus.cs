@@ -57,8 +57,8 @@ public static class MerchantAppStatusExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this MerchantAppStatus @enum) => new Dictionary<string, int>
     {
-        {"禁用",0},
-        {"启用",1},
+        {"禁用",(int)MerchantAppStatus.Disabled},
+        {"启用",(int)MerchantAppStatus.Enable},
     };
 
 }

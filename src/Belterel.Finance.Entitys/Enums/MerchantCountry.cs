@@ -57,8 +57,8 @@ public static class MerchantCountryExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this MerchantCountry @enum) => new Dictionary<string, int>
     {
-        {"中国",0},
-        {"美国",1},
+        {"中国",(int)MerchantCountry.CN},
+        {"美国",(int)MerchantCountry.US},
     };
 
 }

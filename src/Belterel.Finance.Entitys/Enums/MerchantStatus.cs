@@ -67,9 +67,9 @@ public static class MerchantStatusExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this MerchantStatus @enum) => new Dictionary<string, int>
     {
-        {"审核中",0},
-        {"禁用",1},
-        {"启用",2},
+        {"审核中",(int)MerchantStatus.Review},
+        {"禁用",(int)MerchantStatus.Disabled},
+        {"启用",(int)MerchantStatus.Enable},
     };
 
 }

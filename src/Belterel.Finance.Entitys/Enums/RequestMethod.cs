@@ -69,10 +69,10 @@ public static class RequestMethodExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this RequestMethod @enum) => new Dictionary<string, int>
     {
-        {"Post",0},
-        {"Get",1},
-        {"Put",2},
-        {"Delete",3},
+        {"Post",(int)RequestMethod.Post},
+        {"Get",(int)RequestMethod.Get},
+        {"Put",(int)RequestMethod.Put},
+        {"Delete",(int)RequestMethod.Delete},
     };
 
 }

@@ -87,11 +87,11 @@ public static class SystemPermissionTypeExtensions
             : @enum.ToString();
     public static IReadOnlyDictionary<string, int> ToDisplayDictionary(this SystemPermissionType @enum) => new Dictionary<string, int>
     {
-        {"普通权限",0},
-        {"用户权限",1},
-        {"客服权限",2},
-        {"财务权限",3},
-        {"管理权限",100},
+        {"普通权限",(int)SystemPermissionType.Normal},
+        {"用户权限",(int)SystemPermissionType.Account},
+        {"客服权限",(int)SystemPermissionType.Service},
+        {"财务权限",(int)SystemPermissionType.Finance},
+        {"管理权限",(int)SystemPermissionType.Manager},
     };
 
 }
