@@ -130,7 +130,7 @@ namespace Belterel.Finance.Entitys.Tables
 					Comment = "配置状态",
 					Display = "配置状态",
 					Discription = null,
-					Required = false,
+					Required = true,
 					Length = null,
 					Type = BelterelDataType.Text,
 					Value = entity.Status,

@@ -120,7 +120,7 @@ namespace Belterel.Finance.Entitys.Tables
 					Comment = "联系电话",
 					Display = "联系电话",
 					Discription = null,
-					Required = false,
+					Required = true,
 					Length = 20,
 					Type = BelterelDataType.Text,
 					Value = entity.Mobile,

@@ -146,7 +146,7 @@ namespace Belterel.Finance.Entitys
 
             var time = DateTime.UtcNow;
             var epoch = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            var randomNumber = new Random(time.GetHashCode()).Next(1, 10000).ToString("D5");
+            var randomNumber = Random.Shared.Next(1, 10000).ToString("D5");
 
             OrderNo = $"T{time:yyyy}{AppChannel.CodeNumber.ToString().PadLeft(5, '0')}{epoch}{randomNumber}";
             return this;

@@ -329,7 +329,7 @@ public class FinanceDbContext(DbContextOptions options) : SqlServerDbContextBase
             Value = "beijing",
             Name = "系统时区",
             Display = "系统默认的时区",
-            Type = BelterelDataType.INT,
+            Type = BelterelDataType.STR,
             Group = "系统设置",
         });
 

@@ -105,7 +105,7 @@ namespace Belterel.Finance.Entitys.Tables
                 throw new ArgumentNullException(nameof(AppChannel));
             var date = DateTime.UtcNow;
             long unixTimestampMilliseconds = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            int r = new Random(date.GetHashCode()).Next(1, 10000);
+            int r = Random.Shared.Next(1, 10000);
             string rnd = r.ToString("D5");
             OrderNo = $"T{date:yyyy}{AppChannel.CodeNumber.ToString().PadLeft(5, '0')}{unixTimestampMilliseconds}{rnd}";
             return this;
